@@ -146,7 +146,7 @@ namespace BINARYTools
             SESSION_DATA_CNT++;
 
             // 3.(1)-2
-            DATA3_1_2 = BINARYNumbers.wincnv_int2(raf);
+            DATA3_1_2 = BINARYNumbers.wincnv_int4(raf);
             // The raw gravity value is stored as an offset from 90000 in steps of 0.0001, so a raw
             // 98000 becomes (98000 - 90000) * 0.0001 = 0.8.
             RDATA3_1_2 = ((double)DATA3_1_2 - 90000) * 0.0001;

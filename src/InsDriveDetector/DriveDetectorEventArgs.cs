@@ -1,0 +1,9 @@
+namespace InsDriveDetector
+{
+    /// <summary>
+    /// Event data for DriveDetectorEventHandler.
+    /// </summary>
+    public class DriveDetectorEventArgs : System.EventArgs
+    {
+    }
+}
