@@ -378,7 +378,7 @@ namespace BINARYAppTools
                 this.lblMsg01.Text = "お試し版";
                 MessageBox.Show("パラメーター・データが見つかりません。(9110" + "\r\n" + "\r\n" + " [お試し版]となります。" + "\r\n" + "お手数ですがお問い合わせください。", "「パラメーター・データ確認」", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            clsCommon.DEF_CMD_POINTsLIST_NAME = "BINARY_ERRCODE_DATA.CSV";
+            clsCommon.DEF_CMD_BINERRCODE_NAME = "BINARY_ERRCODE_DATA.CSV";
             text5 = clsCommon.Get_AppPath_Master() + "\\DATA\\" + clsCommon.DEF_CMD_BINERRCODE_NAME;
             text6 = clsCommon.Get_AppPath() + "\\DATA\\" + clsCommon.DEF_CMD_BINERRCODE_NAME;
             File.Copy(text5, text6, true);
@@ -390,7 +390,7 @@ namespace BINARYAppTools
                 this.lblMsg01.Text = "お試し版";
                 MessageBox.Show("パラメーター・データが見つかりません。(9111)" + "\r\n" + "\r\n" + " [お試し版]となります。" + "\r\n" + "お手数ですがお問い合わせください。", "「パラメーター・データ確認」", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            clsCommon.DEF_CMD_POINTsLIST_NAME = "BINARY_WEATHER_DATA.CSV";
+            clsCommon.DEF_CMD_WEATHER_NAME = "BINARY_WEATHER_DATA.CSV";
             text5 = clsCommon.Get_AppPath_Master() + "\\DATA\\" + clsCommon.DEF_CMD_WEATHER_NAME;
             text6 = clsCommon.Get_AppPath() + "\\DATA\\" + clsCommon.DEF_CMD_WEATHER_NAME;
             File.Copy(text5, text6, true);

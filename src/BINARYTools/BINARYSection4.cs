@@ -94,6 +94,8 @@ namespace BINARYTools
             clsBINARYCore.gBIN_OUTPUT_IDX++;
             SESSION_DATA_CNT++;
 
+            if (clsBINARYControl.BINLOG_FLAG)
+                Output_Section4_A_LogFile();
 
             sts = true;
             return sts;
