@@ -363,9 +363,9 @@ namespace BINARYTools
             else if (c == "*" || c == "/")                     return 1;
             else if (c == "^")                                 return 2;
             else if (c == "Log" || c == "Sin" || c == "Cos" ||
-                                   c == "Tan" || c == "Exp" )  return 3;
+                                   c == "Tan" || c == "Exp" || c == "Sqrt") return 3;
             else if (c == "LOG" || c == "SIN" || c == "COS" ||
-                                   c == "TAN" || c == "EXP")   return 3;
+                                   c == "TAN" || c == "EXP" || c == "SQRT") return 3;
             else if (c == "Pi" || c == "PI")                   return 3;
             else                                               return -1;
         }
