@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using BINARYTools;
+using Xunit;
+
+namespace BINARYAppTools.Tests
+{
+    public class BINReadTests
+    {
+        static string Read(byte[] aData)
+        {
+            clsBINARYControl.BINLOG_FLAG = true;
+            try
+            {
+                clsBINARYControl.BIN_ReadData(TestSupport.WriteFile("read.BIN", aData));
+                return clsBINARYControl.BINLOG_DATA.ToString();
+            }
+            finally
+            {
+                clsBINARYControl.BINLOG_FLAG = false;
+            }
+        }
+
+        [Fact]
+        public void ReadData_LogsEverySection_AndFillsOutputSlots()
+        {
+            string log = Read(TestSupport.Record());
+
+            foreach (string head in new[] { "[ 地点・日時 ]", "[ 気温 ]", "[ 風 ]", "[ 日照 ]", "[ 気圧 ]", "[ 湿度 ]", "[ 視程 ]", "[ END ]" })
+                Assert.Contains(head, log);
+            Assert.Contains("地点番号 : 44132", log);
+            Assert.Contains("重力加速度 : 98000", log);
+            Assert.Contains("露点温度 : -55", log);
+            Assert.Contains("視程（10分平均） : 12345", log);
+            Assert.Contains("DATA Length : 135  =  Position : 135", log);
+            Assert.Equal(7777, BINARYSection5.DATA_1_4);
+
+            Assert.Equal(new DateTime(2024, 8, 29, 14, 30, 0), BINARYSection0.DATA_BASE_TIME);
+            double[] slot = clsParameterCategorys.OUTPUT_DATA;
+            Assert.Equal(44132, slot[1]);
+            Assert.Equal(-3.5, slot[9], 9);
+            Assert.Equal(0.8, slot[38], 9);
+            Assert.Equal(-5.5, slot[58], 9);
+            Assert.Equal(12.345, slot[62], 9);
+            Assert.Equal(2, slot[65]);
+        }
+
+        [Fact]
+        public void ReadData_SecondRecord_StartsAtSlotZero()
+        {
+            Read(TestSupport.Record());
+            Read(TestSupport.Record());
+            Assert.Equal(68, clsBINARYCore.gBIN_OUTPUT_IDX);
+        }
+
+        [Fact]
+        public void ReadData_UnknownType_Throws()
+        {
+            Assert.Throws<ApplicationException>(() => Read(TestSupport.Record(aDataType: 2)));
+            clsBINARYControl.BIN_CloseFile();
+        }
+
+        [Fact]
+        public void ReadData_RecordEndingEarly_Throws()
+        {
+            byte[] data = TestSupport.Record();
+            Assert.Throws<EndOfStreamException>(() => Read(data.Take(data.Length - 5).ToArray()));
+            clsBINARYControl.BIN_CloseFile();
+        }
+
+        [Fact]
+        public void ReadData_BytesPastTheRecord_FailTheEndCheck()
+        {
+            string log = Read(TestSupport.Record().Concat(new byte[2]).ToArray());
+
+            Assert.Equal(-9999, BINARYSection5.DATA_1_4);
+            Assert.Contains("DATA Length : 137  =  Position : 135", log);
+        }
+    }
+}
