@@ -32,7 +32,7 @@ namespace BINARYAppTools.Tests
         /// </summary>
         public static List<string> RunStartup(out frm000_Startup aForm)
         {
-            GC.KeepAlive(WorkRoot);
+            GC.KeepAlive(WorkRoot); // sets the working folder before the splash asks for it
             frm000_Startup form = new frm000_Startup();
             aForm = form;
             return CloseMessageBoxes(() => Application.Run(form));
