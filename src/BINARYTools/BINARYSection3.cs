@@ -147,9 +147,9 @@ namespace BINARYTools
 
             // 3.(1)-2
             DATA3_1_2 = BINARYNumbers.wincnv_int4(raf);
-            // The raw gravity value is stored as an offset from 90000 in steps of 0.0001, so a raw
-            // 98000 becomes (98000 - 90000) * 0.0001 = 0.8.
-            RDATA3_1_2 = ((double)DATA3_1_2 - 90000) * 0.0001;
+            // The raw gravity value is stored in steps of 0.0001 m/s2, so a raw 98000 becomes
+            // 9.8.
+            RDATA3_1_2 = ((double)DATA3_1_2) * 0.0001;
             //ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_1_2);
             clsBINARYCore.gBIN_OUTPUT_IDX++;

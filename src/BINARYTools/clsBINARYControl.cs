@@ -84,6 +84,7 @@ namespace BINARYTools
             //Data Type Error
             if (blRet == false)
             {
+                BIN_CloseFile();
                 throw new System.ApplicationException("BIN data type to find end of types");
             }
             //File Open Error
@@ -120,7 +121,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
-                        break;
+                        return blRet;
                     }
 
                     break;
@@ -133,8 +134,7 @@ namespace BINARYTools
             // Return Boolean
             blRet = false;
             // A file counts as a demo file when its base time falls on 1 January, whatever the
-            // year. If section 0 failed to read, the value of DATA_BASE_TIME is left over from an
-            // earlier file.
+            // year. A failed section 0 read has already returned false above.
             string strChkDATE = String.Format("{0:MM/dd}", BINARYSection0.DATA_BASE_TIME);
             if (strChkDATE.Trim() == "01/01")
                 blRet = true;
@@ -206,6 +206,7 @@ namespace BINARYTools
             //Data Type Error
             if (blRet == false)
             {
+                BIN_CloseFile();
                 throw new System.ApplicationException("BIN data type to find end of types");
             }
             //File Open Error
@@ -227,8 +228,8 @@ namespace BINARYTools
             }
 
             bool blEndFlag = true;
-            // Sections 0 to 5 are read once each, in order. A failure closes the file, but the
-            // remaining reads still run on the closed stream, and that throws.
+            // Sections 0 to 5 are read once each, in order. A failure closes the file and
+            // throws, so no later section reads from the closed stream.
             while (raf.Position < raf.Length)
             {
                 if (blEndFlag == true)
@@ -238,6 +239,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to read section 0");
                     }
 
                     // Read Section Definition 1
@@ -245,6 +247,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to read section 1");
                     }
 
                     // Read Section Definition 2
@@ -252,6 +255,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to read section 2");
                     }
 
                     // Read Section Definition 3
@@ -259,6 +263,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to read section 3");
                     }
 
                     // Read Section Definition 4
@@ -266,6 +271,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to read section 4");
                     }
 
                     // Read Section Definition 5
@@ -273,6 +279,7 @@ namespace BINARYTools
                     if (blRet == false)
                     {
                         BIN_CloseFile();
+                        throw new System.ApplicationException("BIN failed to find end of record");
                     }
 
                     break;

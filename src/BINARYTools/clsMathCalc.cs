@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace BINARYTools
 {
@@ -58,8 +59,8 @@ namespace BINARYTools
 
                             // The right operand is on top, so it is popped first. For "8-3" this
                             // gives Valor1 = 8 and Valor2 = 3.
-                            ope2 = pStack.Pop().ToString();
-                            ope1 = pStack.Pop().ToString();
+                            ope2 = Convert.ToString(pStack.Pop(), CultureInfo.InvariantCulture);
+                            ope1 = Convert.ToString(pStack.Pop(), CultureInfo.InvariantCulture);
 
                             // --- 前のオペランド
                             if (ope2 == "x" || ope2 == "X")
@@ -68,7 +69,7 @@ namespace BINARYTools
                             }
                             else
                             {
-                                Valor2 = Convert.ToDouble(ope2);
+                                Valor2 = Convert.ToDouble(ope2, CultureInfo.InvariantCulture);
                             }
 
                             // --- 次のオペランド
@@ -78,7 +79,7 @@ namespace BINARYTools
                             }
                             else
                             {
-                                Valor1 = Convert.ToDouble(ope1);
+                                Valor1 = Convert.ToDouble(ope1, CultureInfo.InvariantCulture);
                             }
 
                             switch (current)
@@ -117,7 +118,7 @@ namespace BINARYTools
                                 // Functions take one operand. Only the mixed-case and upper-case
                                 // spellings listed below are recognised; any other token starting
                                 // with a letter pops its operand and pushes nothing.
-                                ope1 = pStack.Pop().ToString();
+                                ope1 = Convert.ToString(pStack.Pop(), CultureInfo.InvariantCulture);
 
                                 // --- 次のオペランド
                                 if (ope1 == "x" || ope1 == "X")
@@ -126,7 +127,7 @@ namespace BINARYTools
                                 }
                                 else
                                 {
-                                    Valor1 = Convert.ToDouble(ope1);
+                                    Valor1 = Convert.ToDouble(ope1, CultureInfo.InvariantCulture);
                                 }
 
                                 switch (current)
@@ -193,7 +194,7 @@ namespace BINARYTools
 
                 // The value left on top of the stack is the result. If the stack is empty, Pop
                 // throws and the method returns 0.
-                resultado = Convert.ToDouble(pStack.Pop().ToString());
+                resultado = Convert.ToDouble(pStack.Pop(), CultureInfo.InvariantCulture);
 
                 return resultado;
 

@@ -40,7 +40,7 @@ namespace BINARYAppTools.Tests
             double[] slot = clsParameterCategorys.OUTPUT_DATA;
             Assert.Equal(44132, slot[1]);
             Assert.Equal(-3.5, slot[9], 9);
-            Assert.Equal(0.8, slot[38], 9);
+            Assert.Equal(9.8, slot[38], 9);
             Assert.Equal(-5.5, slot[58], 9);
             Assert.Equal(12.345, slot[62], 9);
             Assert.Equal(2, slot[65]);
@@ -72,10 +72,10 @@ namespace BINARYAppTools.Tests
         [Fact]
         public void ReadData_BytesPastTheRecord_FailTheEndCheck()
         {
-            string log = Read(TestSupport.Record().Concat(new byte[2]).ToArray());
+            Assert.Throws<ApplicationException>(() => Read(TestSupport.Record().Concat(new byte[2]).ToArray()));
 
             Assert.Equal(-9999, BINARYSection5.DATA_1_4);
-            Assert.Contains("DATA Length : 137  =  Position : 135", log);
+            Assert.Contains("DATA Length : 137  =  Position : 135", clsBINARYControl.BINLOG_DATA.ToString());
         }
     }
 }

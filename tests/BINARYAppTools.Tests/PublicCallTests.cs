@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using BINARYTools;
 using Xunit;
@@ -42,6 +43,21 @@ namespace BINARYAppTools.Tests
         public void Evaluacion_FollowsPrecedenceAndFunctions(string aFormula, double aX, double aResult)
         {
             Assert.Equal(aResult, clsMathCalc.evaluacion(aFormula, aX), 9);
+        }
+
+        [Fact]
+        public void Evaluacion_ReadsDecimalPoints_WhateverTheCulture()
+        {
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal(0.5, clsMathCalc.evaluacion("x/4+0.25", 1), 9);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = saved;
+            }
         }
     }
 }
