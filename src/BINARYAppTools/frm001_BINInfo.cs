@@ -83,7 +83,7 @@ namespace BINARYAppTools
 			    if (this.pInFile.Trim()  == "") {
 				    with_1.InitialDirectory = "C:\\";
 			    } else {
-				    with_1.InitialDirectory = this.pInFile.Trim();
+				    with_1.InitialDirectory = System.IO.Path.GetDirectoryName(this.pInFile.Trim());
 				}
 
                 with_1.Filter = "GPV形式(BIN)ファイル(*.BIN;*.bin)|*.BIN;*.bin|GPV形式(BIN)ファイル(*.SEND;*.send)|*.SEND;*.send|すべてのファイル(*.*)|*.*";
@@ -146,7 +146,7 @@ namespace BINARYAppTools
                 //---------------------
                 bool blnRet = BINARYTools.clsBINARYControl.BIN_ReadData(this.pInFile);
 
-                int intCnt = BINARYTools.BINARYSection4.SESSION_DATA_CNT * BINARYTools.BINARYSection4.SESSION_DATA_CNT;
+                int intCnt = BINARYTools.BINARYSection4.SESSION_DATA_CNT;
                 this.txtDataCounts.Text = intCnt.ToString();
 
                 //ログ取得フラグのOFF
@@ -162,6 +162,7 @@ namespace BINARYAppTools
 				MessageBox.Show("読み込みが完了しました。", "読み込み確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} catch (Exception ex) {
                 string strErr = ex.Message;
+                BINARYTools.clsBINARYControl.BINLOG_FLAG = false;
 				this.lblMsg01.Text = "正しく読み込むことが出来ませんでした。";
 				MessageBox.Show("正しく読み込むことが出来ませんでした。", "読み込み処理確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}

@@ -413,28 +413,29 @@ namespace BINARYAppTools
 
                 //
                 iCNT = 0;
-                // The shared SELECT_OUT is written row by row before the count check. When nothing
-                // is ticked, it already holds all zeros even though the dialog stays open.
+                // The shared SELECT_OUT is written only after the count check, so a choice with
+                // nothing ticked leaves the earlier selection in place.
                 for (int l = 0; l <= itemMAX - 1; l++)
                 {
                     this.mSELECT_OUT[l] = 0;
-                    BINARYTools.clsParameterCategorys.SELECT_OUT[l] = this.mSELECT_OUT[l];
                     if ((bool)this.DataGridView1.Rows[l].Cells[1].Value == true)
                     {
                         this.mSELECT_OUT[l] = 1;
-                        BINARYTools.clsParameterCategorys.SELECT_OUT[l] = this.mSELECT_OUT[l];
                         iCNT = iCNT + 1;
                     }
                 }
 
-                // The early return skips Close, so the user can correct the choice. gOk_CancelFlag
-                // has already been set true at this point.
+                // The early return skips Close, so the user can correct the choice. The flag goes
+                // back to false, so closing the window now counts as a cancel.
                 if (iCNT < 1)
                 {
+                    clsCommon.gOk_CancelFlag = false;
                     System.Windows.Forms.MessageBox.Show("選択項目が有りません。(最低でも1項目は選択してください。)", "選択項目確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 
                     return;
                 }
+
+                this.mSELECT_OUT.CopyTo(BINARYTools.clsParameterCategorys.SELECT_OUT, 0);
 
                 // Only the 0/1 selection array is saved; codes and names are not written back.
                 BINARYTools.clsParameterCategorys.WRITE_Category_Data(this.mSELECT_OUT);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BINARYTools;
 using Xunit;
 
@@ -76,6 +77,28 @@ namespace BINARYAppTools.Tests
 
             Assert.Equal(-9999, BINARYSection5.DATA_1_4);
             Assert.Contains("DATA Length : 137  =  Position : 135", clsBINARYControl.BINLOG_DATA.ToString());
+        }
+
+        static string ReadInWindow(frm001_BINInfo aForm, byte[] aData)
+        {
+            typeof(frm001_BINInfo).GetField("pInFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(aForm, TestSupport.WriteFile("window.BIN", aData));
+            aForm.txtInfile.Text = "window.BIN";
+            TestSupport.CloseMessageBoxes(() => aForm.btnRead.PerformClick());
+            return aForm.lblMsg01.Text;
+        }
+
+        [Fact]
+        public void InfoWindow_ShowsTheCount_AndReportsAFailedEndCheck()
+        {
+            frm001_BINInfo form = new frm001_BINInfo();
+            form.Show();
+
+            Assert.Equal("読み込みが完了しました。", ReadInWindow(form, TestSupport.Record()));
+            Assert.Equal("13", form.Controls.Find("txtDataCounts", true)[0].Text);
+            Assert.Contains("[ 視程 ]", form.Controls.Find("txtLogData", true)[0].Text);
+
+            Assert.Equal("正しく読み込むことが出来ませんでした。", ReadInWindow(form, TestSupport.Record().Concat(new byte[2]).ToArray()));
+            form.Close();
         }
     }
 }

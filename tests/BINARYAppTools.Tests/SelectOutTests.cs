@@ -75,7 +75,9 @@ namespace BINARYAppTools.Tests
             Assert.Equal(new[] { "選択項目確認" }, boxes);
             Assert.True(form.Visible);
             Assert.Equal(before, Saved());
+            // Closing the window now is a cancel, not the OK that was refused.
             form.Close();
+            Assert.False(clsCommon.gOk_CancelFlag);
         }
 
         [Fact]
