@@ -47,7 +47,7 @@ namespace BINARYAppTools
         private string pOutFile = "";
         private string pFileName_CSV = "BIN_Temp.CSV";
 
-        private void frm_BINInfo_Load(object sender, System.EventArgs e)
+        private void frm001_BINInfo_Load(object sender, System.EventArgs e)
 		{
 			this.Visible = true;
 			this.Show();
@@ -66,7 +66,7 @@ namespace BINARYAppTools
 			this.btnFile.Focus();
 		}
 
-        private void Button2_Click(System.Object sender, System.EventArgs e)
+        private void btnClose_Click(System.Object sender, System.EventArgs e)
 		{
 			this.Close();
 
@@ -76,35 +76,34 @@ namespace BINARYAppTools
 		private void btnFile_Click(System.Object sender, System.EventArgs e)
 		{
 			try {
-				System.Windows.Forms.OpenFileDialog with_1 = new System.Windows.Forms.OpenFileDialog();
+				System.Windows.Forms.OpenFileDialog dlgOpen = new System.Windows.Forms.OpenFileDialog();
 				
-    			with_1.FileName = "";
+    			dlgOpen.FileName = "";
 
 			    if (this.pInFile.Trim()  == "") {
-				    with_1.InitialDirectory = "C:\\";
+				    dlgOpen.InitialDirectory = "C:\\";
 			    } else {
-				    with_1.InitialDirectory = System.IO.Path.GetDirectoryName(this.pInFile.Trim());
+				    dlgOpen.InitialDirectory = System.IO.Path.GetDirectoryName(this.pInFile.Trim());
 				}
 
-                with_1.Filter = "GPV形式(BIN)ファイル(*.BIN;*.bin)|*.BIN;*.bin|GPV形式(BIN)ファイル(*.SEND;*.send)|*.SEND;*.send|すべてのファイル(*.*)|*.*";
-    			with_1.FilterIndex = 1;
+                dlgOpen.Filter = "GPV形式(BIN)ファイル(*.BIN;*.bin)|*.BIN;*.bin|GPV形式(BIN)ファイル(*.SEND;*.send)|*.SEND;*.send|すべてのファイル(*.*)|*.*";
+    			dlgOpen.FilterIndex = 1;
 				
-				with_1.Title = "開くファイルを選択してください";
-				with_1.RestoreDirectory = true;
+				dlgOpen.Title = "開くファイルを選択してください";
+				dlgOpen.RestoreDirectory = true;
 				
-				with_1.CheckFileExists = true;
-				with_1.CheckPathExists = true;
+				dlgOpen.CheckFileExists = true;
+				dlgOpen.CheckPathExists = true;
 				
-				if (with_1.ShowDialog() == DialogResult.OK) {
-			        this.pInFile = with_1.FileName;
+				if (dlgOpen.ShowDialog() == DialogResult.OK) {
+			        this.pInFile = dlgOpen.FileName;
 			        // Only the file name is shown; the full path stays in pInFile and is what the
 			        // read uses.
 			        this.txtInfile.Text = System.IO.Path.GetFileName(this.pInFile.Trim());
 			        this.lblMsg01.Text = "[読み込み]ボタンを押してください。";
 			        this.btnRead.Focus();
 				}
-			} catch (Exception ex) {
-                string strErr = ex.Message;
+			} catch (Exception) {
 		    }
 		}
 		private void btnRead_Click(System.Object sender, System.EventArgs e)
@@ -144,10 +143,9 @@ namespace BINARYAppTools
                 //---------------------
                 //ＢＩＮデータ読込み
                 //---------------------
-                bool blnRet = BINARYTools.clsBINARYControl.BIN_ReadData(this.pInFile);
+                BINARYTools.clsBINARYControl.BIN_ReadData(this.pInFile);
 
-                int intCnt = BINARYTools.BINARYSection4.SESSION_DATA_CNT;
-                this.txtDataCounts.Text = intCnt.ToString();
+                this.txtDataCounts.Text = BINARYTools.BINARYSection4.SESSION_DATA_CNT.ToString();
 
                 //ログ取得フラグのOFF
                 BINARYTools.clsBINARYControl.BINLOG_FLAG = false ;
@@ -160,8 +158,7 @@ namespace BINARYAppTools
 				
 				this.lblMsg01.Text = "読み込みが完了しました。";
 				MessageBox.Show("読み込みが完了しました。", "読み込み確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
-			} catch (Exception ex) {
-                string strErr = ex.Message;
+			} catch (Exception) {
                 BINARYTools.clsBINARYControl.BINLOG_FLAG = false;
 				this.lblMsg01.Text = "正しく読み込むことが出来ませんでした。";
 				MessageBox.Show("正しく読み込むことが出来ませんでした。", "読み込み処理確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -187,8 +184,7 @@ namespace BINARYAppTools
                 //BINログ情報
 				this.txtLogData.Text = BINARYTools.clsBINARYControl.BINLOG_DATA.ToString();
 
-			} catch (Exception ex) {
-                string strErr = ex.Message;
+			} catch (Exception) {
 			}
 			
 		}
@@ -237,7 +233,7 @@ namespace BINARYAppTools
             this.btnClose.Size = new System.Drawing.Size(105, 37);
             this.btnClose.TabIndex = 24;
             this.btnClose.Text = "閉じる";
-            this.btnClose.Click += new System.EventHandler(this.Button2_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // txtInfile
             // 
@@ -328,7 +324,7 @@ namespace BINARYAppTools
             this.lblMsg01.TabIndex = 26;
             this.lblMsg01.Text = "aaa";
             // 
-            // frm_BINInfo
+            // frm001_BINInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -344,7 +340,7 @@ namespace BINARYAppTools
             this.Name = "frm001_BINInfo";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frm_BINInfo";
-            this.Load += new System.EventHandler(this.frm_BINInfo_Load);
+            this.Load += new System.EventHandler(this.frm001_BINInfo_Load);
             this.GroupBox2.ResumeLayout(false);
             this.GroupBox2.PerformLayout();
             this.GroupBox1.ResumeLayout(false);
