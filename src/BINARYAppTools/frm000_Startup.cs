@@ -19,11 +19,11 @@ namespace BINARYAppTools
         internal Label lblVersion;
         internal Label lblMsg01;
         internal Label lblSubTitle;
-        internal Label blbTitle;
+        internal Label lblTitle;
         internal PictureBox PictureBox1;
         internal Label lblMsg02;
         internal Label label3;
-        internal Label blbTitle2;
+        internal Label lblTitle2;
 
         private System.Windows.Forms.Timer Timer1;
 
@@ -52,11 +52,11 @@ namespace BINARYAppTools
             this.lblVersion = new Label();
             this.lblMsg01 = new Label();
             this.lblSubTitle = new Label();
-            this.blbTitle = new Label();
+            this.lblTitle = new Label();
             this.PictureBox1 = new PictureBox();
             this.lblMsg02 = new Label();
             this.label3 = new Label();
-            this.blbTitle2 = new Label();
+            this.lblTitle2 = new Label();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -139,16 +139,16 @@ namespace BINARYAppTools
             this.lblSubTitle.Text = "BINARYTools";
             this.lblSubTitle.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // blbTitle
+            // lblTitle
             // 
-            this.blbTitle.Font = new Font("Times New Roman", 14.25F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
-            this.blbTitle.ForeColor = Color.RoyalBlue;
-            this.blbTitle.Location = new Point(13, 19);
-            this.blbTitle.Name = "blbTitle";
-            this.blbTitle.Size = new Size(554, 27);
-            this.blbTitle.TabIndex = 12;
-            this.blbTitle.Text = "AMEDAS DATA(BIN)抽出変換\r\n";
-            this.blbTitle.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblTitle.Font = new Font("Times New Roman", 14.25F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.ForeColor = Color.RoyalBlue;
+            this.lblTitle.Location = new Point(13, 19);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new Size(554, 27);
+            this.lblTitle.TabIndex = 12;
+            this.lblTitle.Text = "AMEDAS DATA(BIN)抽出変換\r\n";
+            this.lblTitle.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // PictureBox1
             // 
@@ -183,16 +183,16 @@ namespace BINARYAppTools
             this.label3.TabIndex = 25;
             this.label3.Text = "\u3000\u3000\u3000";
             // 
-            // blbTitle2
+            // lblTitle2
             // 
-            this.blbTitle2.Font = new Font("Times New Roman", 14.25F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
-            this.blbTitle2.ForeColor = Color.RoyalBlue;
-            this.blbTitle2.Location = new Point(12, 50);
-            this.blbTitle2.Name = "blbTitle2";
-            this.blbTitle2.Size = new Size(558, 24);
-            this.blbTitle2.TabIndex = 26;
-            this.blbTitle2.Text = "ソフトウェア Professional (USB)\r\n";
-            this.blbTitle2.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblTitle2.Font = new Font("Times New Roman", 14.25F, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle2.ForeColor = Color.RoyalBlue;
+            this.lblTitle2.Location = new Point(12, 50);
+            this.lblTitle2.Name = "lblTitle2";
+            this.lblTitle2.Size = new Size(558, 24);
+            this.lblTitle2.TabIndex = 26;
+            this.lblTitle2.Text = "ソフトウェア Professional (USB)\r\n";
+            this.lblTitle2.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // frm000_Startup
             // 
@@ -201,11 +201,11 @@ namespace BINARYAppTools
             this.BackColor = Color.White;
             this.ClientSize = new Size(580, 227);
             this.Controls.Add(this.PictureBox1);
-            this.Controls.Add(this.blbTitle2);
+            this.Controls.Add(this.lblTitle2);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.lblMsg02);
             this.Controls.Add(this.lblSubTitle);
-            this.Controls.Add(this.blbTitle);
+            this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.Label11);
             this.Controls.Add(this.Label10);
             this.Controls.Add(this.Label9);
@@ -268,10 +268,10 @@ namespace BINARYAppTools
             // APP_NAME must contain this word. If it is missing, IndexOf returns -1 and Substring
             // throws. The text before the word becomes the first title line, and the word onward
             // becomes the second.
-            int num = clsBINARYDataType.APP_NAME.IndexOf("ソフトウェア");
-            string text = clsBINARYDataType.APP_NAME.Substring(num);
-            this.blbTitle.Text = clsBINARYDataType.APP_NAME.Replace(text, "");
-            this.blbTitle2.Text = text;
+            int iTitle2Pos = clsBINARYDataType.APP_NAME.IndexOf("ソフトウェア");
+            string strTitle2 = clsBINARYDataType.APP_NAME.Substring(iTitle2Pos);
+            this.lblTitle.Text = clsBINARYDataType.APP_NAME.Replace(strTitle2, "");
+            this.lblTitle2.Text = strTitle2;
             this.lblSubTitle.Text = clsBINARYDataType.PROGRAM_NAME;
             this.lblVersion.Text = clsBINARYDataType.APP_VER;
             this.lblMsg02.Text = clsBINARYDataType.APP_ETCTITLE;

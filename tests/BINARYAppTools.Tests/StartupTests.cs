@@ -14,8 +14,8 @@ namespace BINARYAppTools.Tests
             frm000_Startup form;
             List<string> boxes = TestSupport.RunStartup(out form);
 
-            Assert.Equal("AMEDAS DATA(BIN)抽出変換", form.blbTitle.Text);
-            Assert.Equal("ソフトウェア Professional (USB)", form.blbTitle2.Text);
+            Assert.Equal("AMEDAS DATA(BIN)抽出変換", form.lblTitle.Text);
+            Assert.Equal("ソフトウェア Professional (USB)", form.lblTitle2.Text);
             Assert.Equal("BINARYTools", form.lblSubTitle.Text);
             // The licence stand-in finds no key: trial version, licence message only.
             Assert.Equal("お試し版", form.lblMsg01.Text);
