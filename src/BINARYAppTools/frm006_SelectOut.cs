@@ -411,8 +411,6 @@ namespace BINARYAppTools
                 int iCNT = 0;
                 int itemMAX = this.DataGridView1.Rows.Count;
 
-                //
-                iCNT = 0;
                 // The shared SELECT_OUT is written only after the count check, so a choice with
                 // nothing ticked leaves the earlier selection in place.
                 for (int l = 0; l <= itemMAX - 1; l++)
@@ -441,13 +439,12 @@ namespace BINARYAppTools
                 BINARYTools.clsParameterCategorys.WRITE_Category_Data(this.mSELECT_OUT);
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 //設定失敗
                 clsCommon.gOk_CancelFlag = false;
 
                 // On any failure the flag turns false, yet the form still closes below.
-                string STR = ex.Message;
                 System.Windows.Forms.MessageBox.Show("設定に失敗しました。", "設定確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
 
@@ -511,9 +508,8 @@ namespace BINARYAppTools
 
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string sERR_MSG = ex.Message;
                 System.Windows.Forms.MessageBox.Show("条件を変換に失敗しました。", "条件を変換確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
 
@@ -563,9 +559,8 @@ namespace BINARYAppTools
 
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string sERR_MSG = ex.Message;
                 System.Windows.Forms.MessageBox.Show("[すべて変換する]に失敗しました。", "[すべて変換する]確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
 
@@ -597,9 +592,8 @@ namespace BINARYAppTools
 
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string sERR_MSG = ex.Message;
                 System.Windows.Forms.MessageBox.Show("[すべて変換しない]に失敗しました。", "[すべて変換しない]確認", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
 
