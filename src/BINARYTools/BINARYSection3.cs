@@ -64,7 +64,7 @@ namespace BINARYTools
         /// </summary>
         public static double RDATA3_2_11;    //演算 : 露点温度
 
-        // (42) Binaryファイル情報を読む【Section3】
+        // Binaryファイル情報を読む【Section3】
         public static bool Read_Section3(FileStream raf)
         {
             // This stays false unless a known type's reader reports success.
@@ -122,7 +122,7 @@ namespace BINARYTools
             return "Unknown projection" + gdtn;
         }
 
-        // (83) Section3 (Type A) を読む
+        // Section3 (Type A) を読む
         public static bool Read_Section3_A(FileStream raf)
         {
             bool rtValue = false;
@@ -149,7 +149,7 @@ namespace BINARYTools
             DATA3_1_2 = BINARYNumbers.wincnv_int4(raf);
             // The raw gravity value is stored in steps of 0.0001 m/s2, so a raw 98000 becomes
             // 9.8.
-            RDATA3_1_2 = ((double)DATA3_1_2) * 0.0001;
+            RDATA3_1_2 = DATA3_1_2 * 0.0001;
             //ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_1_2);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -159,7 +159,7 @@ namespace BINARYTools
             DATA3_1_3 = BINARYNumbers.wincnv_int4(raf);
             // Station pressure is stored in tenths of a hectopascal, so a raw 10132 becomes 1013.2
             // hPa.
-            RDATA3_1_3 = ((double)DATA3_1_3) * 0.1;
+            RDATA3_1_3 = DATA3_1_3 * 0.1;
             //ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_1_3);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -183,7 +183,7 @@ namespace BINARYTools
             DATA3_1_6 = BINARYNumbers.wincnv_int4(raf);
             // Sea-level pressure uses the same tenth-of-hPa scale as station pressure: a raw 10150
             // becomes 1015.0 hPa.
-            RDATA3_1_6 = ((double)DATA3_1_6) * 0.1;
+            RDATA3_1_6 = DATA3_1_6 * 0.1;
             //ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_1_6);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -207,7 +207,7 @@ namespace BINARYTools
             DATA3_1_9 = BINARYNumbers.wincnv_int4(raf);
             // Lowest sea-level pressure over the hour uses the same scale: a raw 9987 becomes
             // 998.7 hPa.
-            RDATA3_1_9 = ((double)DATA3_1_9) * 0.1;
+            RDATA3_1_9 = DATA3_1_9 * 0.1;
             // ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_1_9);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -278,7 +278,7 @@ namespace BINARYTools
             // 3.(2)-8
             DATA3_2_8 = BINARYNumbers.wincnv_int4(raf);
             // Vapour pressure is stored in tenths of a hPa: a raw 235 becomes 23.5 hPa.
-            RDATA3_2_8 = ((double)DATA3_2_8) * 0.1;
+            RDATA3_2_8 = DATA3_2_8 * 0.1;
             // ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_2_8);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -299,7 +299,7 @@ namespace BINARYTools
             DATA3_2_11 = BINARYNumbers.wincnv_int4(raf);
             // Dew point keeps the sign of the raw value, so readings below zero survive the
             // conversion: a raw -55 becomes -5.5 °C.
-            RDATA3_2_11 = ((double)DATA3_2_11 * 0.1);
+            RDATA3_2_11 = DATA3_2_11 * 0.1;
             // ファイル出力
             clsParameterCategorys.MAKE_OUTPUT_Data_Double(clsBINARYCore.gBIN_OUTPUT_IDX, RDATA3_2_11);
             clsBINARYCore.gBIN_OUTPUT_IDX++;
@@ -318,7 +318,7 @@ namespace BINARYTools
             SESSION_DATA_CNT++;
 
             // [LOG出力]
-            if (clsBINARYControl.BINLOG_FLAG) BINARYSection3.Output_Section3_A_LogFile();
+            if (clsBINARYControl.BINLOG_FLAG) Output_Section3_A_LogFile();
 
             // True is returned once every field has been read. No flag or value is checked, so a
             // reading whose use flag is off still counts as success.

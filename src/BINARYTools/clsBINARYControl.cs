@@ -171,10 +171,8 @@ namespace BINARYTools
                 }
                 // CSV File Close
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string bf;
-                bf = ex.Message;
                 return blRet;
             }
 

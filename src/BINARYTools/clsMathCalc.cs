@@ -28,12 +28,9 @@ namespace BINARYTools
             String[] Pol;
             String current;
             double resultado;
-            String sResult;
 
             try
             {
-                i = 0;
-
                 pStack = new System.Collections.Stack();
                 Pol = postfijo(aMathStr);
 
@@ -50,7 +47,7 @@ namespace BINARYTools
                         break;
                     }
 
-                    current = Pol[i].ToString();
+                    current = Pol[i];
 
                     if (operador(current))
                     {
@@ -86,23 +83,23 @@ namespace BINARYTools
                             {
                                 case "+":
                                     resultado = Valor1 + Valor2;
-                                    pStack.Push((object)resultado);
+                                    pStack.Push(resultado);
                                     break;
                                 case "-":
                                     resultado = Valor1 - Valor2;
-                                    pStack.Push((object)resultado);
+                                    pStack.Push(resultado);
                                     break;
                                 case "*":
                                     resultado = Valor1 * Valor2;
-                                    pStack.Push((object)resultado);
+                                    pStack.Push(resultado);
                                     break;
                                 case "/":
                                     resultado = Valor1 / Valor2;
-                                    pStack.Push((object)resultado);
+                                    pStack.Push(resultado);
                                     break;
                                 case "^":
                                     resultado = Math.Pow(Valor1, Valor2);
-                                    pStack.Push((object)resultado);
+                                    pStack.Push(resultado);
                                     break;
                             }
                         }
@@ -134,51 +131,51 @@ namespace BINARYTools
                                 {
                                     case "Tan":
                                         resultado = Math.Tan(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "TAN":
                                         resultado = Math.Tan(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "Cos":
                                         resultado = Math.Cos(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "COS":
                                         resultado = Math.Cos(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "Sin":
                                         resultado = Math.Sin(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "SIN":
                                         resultado = Math.Sin(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "Log":
                                         resultado = Math.Log(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "LOG":
                                         resultado = Math.Log(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "Sqrt":
                                         resultado = Math.Sqrt(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "SQRT":
                                         resultado = Math.Sqrt(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "Exp":
                                         resultado = Math.Exp(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                     case "EXP":
                                         resultado = Math.Exp(Valor1);
-                                        pStack.Push((object)resultado);
+                                        pStack.Push(resultado);
                                         break;
                                 }
                             }
@@ -188,7 +185,7 @@ namespace BINARYTools
                     {
                         // Numbers and x are pushed as strings and converted only when an operator
                         // uses them.
-                        pStack.Push((object)current);
+                        pStack.Push(current);
                     }
                 }
 
@@ -199,9 +196,8 @@ namespace BINARYTools
                 return resultado;
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                sResult = e.Message;
                 return 0;
             }
         }
@@ -230,7 +226,7 @@ namespace BINARYTools
                 ecu = ecuacion[i].ToString();
 
                 int Numeros = 0;
-                int linea_6 = 0;
+                int Letras = 0;
 
                 // A number is read as one token made of digits and dots, so "12.5" is a single
                 // entry.
@@ -304,7 +300,7 @@ namespace BINARYTools
                                 {
                                     Figura += ecuacion[a].ToString();
                                     a++;
-                                    linea_6++;
+                                    Letras++;
 
                                     if (Figura == "Pi" || Figura == "PI")
                                     {
@@ -314,7 +310,7 @@ namespace BINARYTools
 
                                 // A named function goes on the stack without popping anything
                                 // first, so it waits for its parenthesised argument.
-                                if (linea_6 > 0)
+                                if (Letras > 0)
                                 {
                                     pStack.Push(Figura);
                                     a--;
@@ -325,13 +321,13 @@ namespace BINARYTools
                                 // Only a symbolic operator gets here. Operators of equal or higher
                                 // priority are popped first, so "^" is also treated as
                                 // left-associative: "2^3^2" is read as (2^3)^2.
-                                if (linea_6 == 0)
+                                if (Letras == 0)
                                 {
                                     while (pStack.Count > 0 && pStack.Peek().ToString() != "(" && !(prioridad(pStack.Peek().ToString()) < prioridad(ecu)))
                                     {
                                         Postf[nextua] = pStack.Pop().ToString();
                                         nextua++;
-                                        linea_6++;
+                                        Letras++;
                                     }
 
                                     pStack.Push(ecu);
@@ -380,8 +376,7 @@ namespace BINARYTools
             if (Char.IsDigit(o, 0) || o == "x" || o == "X") return  false;
             else
             {
-                if (Char.IsLetter(o, 0)) return true;
-                else                     return  true;
+                return true;
             }
         }
     }
